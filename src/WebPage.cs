@@ -29,11 +29,14 @@ namespace HSPI_TEST
 
       string stype = parts["id"];
 
-      // Only the stop button queues a command; a start press falls through to the base handler
-      // alone.
+      // Each timer button queues its command for the base handler to answer with.
       if(stype == "btimerstop")
       {
         pageCommands.Add("stoptimer", string.Empty);
+      }
+      else if(stype == "btimerstart")
+      {
+        pageCommands.Add("starttimer", string.Empty);
       }
 
       return base.postBackProc(page, data, user, userRights);

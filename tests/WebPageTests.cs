@@ -25,6 +25,7 @@ public class WebPageTests
   public void Posts()
   {
     Assert.Equal("stoptimer=\n", plugin.PostBackProc(HSPI.Name, "id=btimerstop", "", 0));
+    Assert.Equal("starttimer=\n", plugin.PostBackProc(HSPI.Name, "id=btimerstart", "", 0));
     Assert.Equal("", plugin.PostBackProc(HSPI.Name, "action=updatetime", "", 0));
   }
 }
