@@ -79,7 +79,7 @@ namespace HSPI_TEST
         // Asks the page to refresh every two seconds.
         RefreshIntervalMilliSeconds = 2000;
 
-        stb.Append(base.AddAjaxHandlerPost("action=updatetime","DMT Input Plugin"));
+        stb.Append(base.AddAjaxHandlerPost("action=updatetime", HSPI.Name));
       }
       catch (Exception ex)
       {
