@@ -89,9 +89,7 @@ namespace HSPI_TEST
 
       stb.Append("<br>");
 
-      string html = stb.ToString();
-
-      tt.AddBody(html);
+      tt.AddBody(stb.ToString());
 
       return tt.BuildPage();
     }
